@@ -17,7 +17,7 @@ internal class Module1 {
         char* pszSrc);
     
     [System.Runtime.InteropServices.DllImport(
-        "", EntryPoint = "", SetLastError = true,
+        "libstdc++.so.6", EntryPoint = "_ZNSt7__cxx1112basic_stringIcSt11char_traitsIcESaIcEE6assignEPKc", SetLastError = true,
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
