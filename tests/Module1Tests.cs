@@ -26,4 +26,32 @@ public class Module1Tests {
             StdString.Destroy(&target);
         }
     }
+    
+    [Xunit.Fact]
+    public unsafe void ConvertStringCopiesIntoAn8BitBuffer() {
+        sbyte* buffer = stackalloc sbyte[16];
+        Xunit.Assert.True(Module1.ConvertString("Grüße", buffer, 16));
+        Xunit.Assert.Equal("Grüße", new string(buffer));
+    }
+    
+    [Xunit.Fact]
+    public unsafe void ConvertStringCopiesIntoAUtf16Buffer() {
+        char* buffer = stackalloc char[8];
+        Xunit.Assert.True(Module1.ConvertString("Grüße", buffer, 16));
+        Xunit.Assert.Equal("Grüße", new string(buffer));
+    }
+    
+    [Xunit.Fact]
+    public unsafe void ConvertStringRefusesAnEmptyOrTooLongText() {
+        sbyte* ansi = stackalloc sbyte[] { 65, 0, 0, 0 };
+        char* wide = stackalloc char[] { 'A', '\0' };
+        Xunit.Assert.False(Module1.ConvertString("abcde", ansi, 4));
+        Xunit.Assert.False(Module1.ConvertString("abc", wide, 4));
+        Xunit.Assert.Equal("A", new string(ansi));
+        Xunit.Assert.Equal("A", new string(wide));
+        Xunit.Assert.False(Module1.ConvertString(null, ansi, 4));
+        Xunit.Assert.False(Module1.ConvertString("", wide, 4));
+        Xunit.Assert.Equal(0, ansi[0]);
+        Xunit.Assert.Equal('\0', wide[0]);
+    }
 }

@@ -3,6 +3,7 @@ internal class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(
         (System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
     [System.Security.SuppressUnmanagedCodeSecurity()]
+    [System.Runtime.InteropServices.DllImport("strsafe")]
     public static extern unsafe int StringCbCopyA(
         sbyte* pszDest,
         ulong cbDest,
@@ -11,6 +12,7 @@ internal class Module1 {
     [System.Runtime.CompilerServices.MethodImpl(
         (System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
     [System.Security.SuppressUnmanagedCodeSecurity()]
+    [System.Runtime.InteropServices.DllImport("strsafe")]
     public static extern unsafe int StringCbCopyW(
         char* pszDest,
         ulong cbDest,
