@@ -33,10 +33,11 @@ public class Module1Tests {
     public unsafe void ConvertStringRefusesAnEmptyOrTooLongText() {
         sbyte* ansi = stackalloc sbyte[] { 65, 0, 0, 0 };
         char* wide = stackalloc char[] { 'A', '\0' };
-        Xunit.Assert.False(Module1.ConvertString("abcde", ansi, 4));
-        Xunit.Assert.False(Module1.ConvertString("abc", wide, 4));
+        Xunit.Assert.False(Module1.ConvertString("abcd", ansi, 4));
+        Xunit.Assert.False(Module1.ConvertString("ab", wide, 4));
         Xunit.Assert.Equal("A", new string(ansi));
         Xunit.Assert.Equal("A", new string(wide));
+        Xunit.Assert.False(Module1.ConvertString("Grü", ansi, 4));
         Xunit.Assert.False(Module1.ConvertString(null, ansi, 4));
         Xunit.Assert.False(Module1.ConvertString("", wide, 4));
         Xunit.Assert.Equal(0, ansi[0]);

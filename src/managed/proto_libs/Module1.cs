@@ -36,14 +36,14 @@ internal class Module1 {
         if (((str != null) 
                     && (string.IsNullOrEmpty(str) == false))) {
             if (((pOut != null) 
-                        && (str.Length <= maxlen))) {
+                        && (str.Length < maxlen))) {
                 sbyte* pCharAnsi;
                 System.IntPtr temporaryCastVariable17 = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(str);
                 pCharAnsi = ((sbyte*)(temporaryCastVariable17.ToPointer()));
-                Module1.StringCbCopyA(pOut, ((ulong)(maxlen)), pCharAnsi);
+                int hResult = Module1.StringCbCopyA(pOut, ((ulong)(maxlen)), pCharAnsi);
                 System.IntPtr temporaryCastVariable18 = new System.IntPtr(((void*)(pCharAnsi)));
                 System.Runtime.InteropServices.Marshal.FreeHGlobal(temporaryCastVariable18);
-                ReturnValue = true;
+                ReturnValue = (hResult == 0);
             }
             else {
                 ReturnValue = false;
@@ -67,7 +67,7 @@ internal class Module1 {
         if (((str != null) 
                     && (string.IsNullOrEmpty(str) == false))) {
             if (((pOut != null) 
-                        && (str.Length <= ((int)((ulong)((long)(maxlen)) / 2))))) {
+                        && (str.Length < ((int)((ulong)((long)(maxlen)) / 2))))) {
                 char* pCharUnicode;
                 System.IntPtr temporaryCastVariable19 = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(str);
                 pCharUnicode = ((char*)(temporaryCastVariable19.ToPointer()));
