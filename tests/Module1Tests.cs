@@ -2,7 +2,7 @@ public class Module1Tests {
     
     [Xunit.Fact]
     public unsafe void ConvertString2AssignsToAStdString() {
-        global::std.x target;
+        global::std.basic_string target;
         StdString.Construct(&target);
         try {
             Xunit.Assert.True(Module1.ConvertString2("Grüße, longer than fifteen", &target));

@@ -23,8 +23,8 @@ internal class Module1 {
         CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity()]
-    public static extern unsafe global::std.x* AssignString(
-        global::std.x* target,
+    public static extern unsafe global::std.basic_string* AssignString(
+        global::std.basic_string* target,
         sbyte* value);
     
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -92,7 +92,7 @@ internal class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ConvertString2(
         string str,
-        global::std.x* _out) {
+        global::std.basic_string* _out) {
         bool ReturnValue;
         if ((string.IsNullOrEmpty(str) == false)) {
             sbyte* pCharAnsi;
