@@ -67,7 +67,7 @@ internal class Module1 {
         if (((str != null) 
                     && (string.IsNullOrEmpty(str) == false))) {
             if (((pOut != null) 
-                        && (str.Length < ((int)((ulong)((long)(maxlen)) / 2))))) {
+                        && (str.Length < maxlen / 2))) {
                 char* pCharUnicode;
                 System.IntPtr temporaryCastVariable19 = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(str);
                 pCharUnicode = ((char*)(temporaryCastVariable19.ToPointer()));
@@ -82,7 +82,7 @@ internal class Module1 {
         }
         else {
             if ((pOut != null)) {
-                *pOut = ((char)(0));
+                *pOut = '\0';
             }
             ReturnValue = false;
         }
